@@ -1,22 +1,21 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Rejuvenation;
 using UnityModManagerNet;
 
-// The host's part: load the mod from this folder as the mod manager does, and switch it on.
-var modEntry = new UnityModManager.ModEntry { Path = Directory.GetCurrentDirectory() };
+// The mod manager's part, with the mod in this folder.
+var modEntry = new UnityModManager.ModEntry { Path = Environment.CurrentDirectory };
 Main.Load(modEntry);
 modEntry.OnToggle(modEntry, true);
 
-// The game's part: arguments are the main actor's level of technique 150369, then each teammate's age.
+// The game's: args are the level of technique 150369, then teammates' ages.
 var date = DateFile.instance = new DateFile();
-date.gongFaDate[150369] = new Dictionary<int, string>();
-date.actorGongFas[date.mianActorId] = new Dictionary<int, int[]> { [150369] = new[] { int.Parse(args[0]) } };
+date.gongFaDate[150369] = new();
+date.actorGongFas[0] = new() { [150369] = new[] { int.Parse(args[0]) } };
 for (int j = 1; j < args.Length; j++)
 {
     date.acotrTeamDate[j] = j;
-    date.actorsDate[j] = new Dictionary<int, string> { [0] = "teammate " + j, [11] = args[j] };
+    date.actorsDate[j] = new() { [0] = "teammate " + j, [11] = args[j] };
 }
 AgeChanage.AllActorAgeChanage();
 SaveDateFile.SaveSaveDate();
@@ -24,4 +23,4 @@ for (int j = 1; j < args.Length; j++)
 {
     Console.WriteLine($"{date.GetActorName(j, false, false)}: age {date.actorsDate[j][11]}");
 }
-Console.WriteLine($"level left: {date.actorGongFas[date.mianActorId][150369][0]}");
+Console.WriteLine($"level left: {date.actorGongFas[0][150369][0]}");

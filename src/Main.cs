@@ -15,20 +15,18 @@ namespace Rejuvenation
         public static bool enabled;
         public static UnityModManager.ModEntry.ModLogger Logger;
         public static Settings setting;
-        public static Dictionary<int, string> teammateAge = new Dictionary<int, string>();
+        public static Dictionary<int, string> teammateAge = new();
 
         public static bool Load(UnityModManager.ModEntry modEntry)
         {
             Logger = modEntry.Logger;
             setting = UnityModManager.ModSettings.Load<Settings>(modEntry);
             HarmonyInstance.Create("Rejuvenation").PatchAll(Assembly.GetExecutingAssembly());
-            modEntry.OnToggle = OnToggle;
-            return true;
-        }
-
-        public static bool OnToggle(UnityModManager.ModEntry modEntry, bool value)
-        {
-            enabled = value;
+            modEntry.OnToggle = (entry, value) =>
+            {
+                enabled = value;
+                return true;
+            };
             return true;
         }
     }

@@ -1,15 +1,14 @@
-// Stand-in for the game: only the members that the mod calls, with a year's ageing and an empty save.
+// Stand-in for the game: the members that the mod calls. Names are in actorsDate field 0; patched
+// methods aren't inlined, so callers compiled before the patch run it.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 public class DateFile
 {
     public static DateFile instance;
-    public Dictionary<int, Dictionary<int, string>> gongFaDate = new Dictionary<int, Dictionary<int, string>>();
-    // Age is field 11; the stand-in keeps the name in field 0.
-    public Dictionary<int, Dictionary<int, string>> actorsDate = new Dictionary<int, Dictionary<int, string>>();
-    // Level is element 0.
-    public Dictionary<int, Dictionary<int, int[]>> actorGongFas = new Dictionary<int, Dictionary<int, int[]>>();
+    public Dictionary<int, Dictionary<int, string>> gongFaDate = new();
+    public Dictionary<int, Dictionary<int, string>> actorsDate = new();
+    public Dictionary<int, Dictionary<int, int[]>> actorGongFas = new();
     public int[] acotrTeamDate = new int[5];
     public int mianActorId;
 
@@ -25,7 +24,6 @@ public class DateFile
 
 public static class AgeChanage
 {
-    // Not inlined, so that a caller compiled before the patch still runs it.
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void AllActorAgeChanage()
     {

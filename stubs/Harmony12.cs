@@ -1,6 +1,5 @@
 // Stand-in for the Harmony 1.2 that the mod manager ships: hands the patching on to Lib.Harmony.
 using System;
-using System.Reflection;
 
 namespace Harmony12
 {
@@ -11,23 +10,15 @@ namespace Harmony12
         }
     }
 
-    public class HarmonyInstance
+    public class HarmonyInstance : HarmonyLib.Harmony
     {
-        private readonly HarmonyLib.Harmony harmony;
-
-        private HarmonyInstance(string id)
+        private HarmonyInstance(string id) : base(id)
         {
-            harmony = new HarmonyLib.Harmony(id);
         }
 
         public static HarmonyInstance Create(string id)
         {
             return new HarmonyInstance(id);
-        }
-
-        public void PatchAll(Assembly assembly)
-        {
-            harmony.PatchAll(assembly);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace UnityModManagerNet
         public class ModEntry
         {
             public string Path;
-            public ModLogger Logger = new ModLogger();
+            public ModLogger Logger = new();
             public Func<ModEntry, bool, bool> OnToggle;
 
             public class ModLogger
