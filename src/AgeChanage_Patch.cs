@@ -88,6 +88,7 @@ namespace Rejuvenation
                     }
                 }
             }
+            Main.teammateAge.Clear();
         }   
     }
 }

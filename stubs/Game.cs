@@ -1,5 +1,5 @@
-// Stand-in for the game: the members that the mod calls. Names are in actorsDate field 0; patched
-// methods aren't inlined, so callers compiled before the patch run it.
+// Stand-in for the game: the members that the mod calls. Patched methods aren't inlined, so
+// callers compiled before the patch run it.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

@@ -20,10 +20,10 @@ public class RejuvenationTests
     }
 
     [Theory]
-    [InlineData(9, true, "20 20 21 21", 1)]
-    [InlineData(6, true, "20 21 21 21", 2)]
-    [InlineData(3, true, "21 21 21 21", 3)]
-    [InlineData(9, false, "21 21 21 21", 9)]
+    [InlineData(12, true, "20 30 21 21", 4)]
+    [InlineData(6, true, "20 30 21 21", 2)]
+    [InlineData(3, true, "21 30 21 21", 3)]
+    [InlineData(9, false, "21 30 21 21", 9)]
     public void KeepsChosenTeammatesAgeWhileLevelsLast(int level, bool enabled, string ages, int levelLeft)
     {
         modEntry.OnToggle(modEntry, enabled);
@@ -36,6 +36,8 @@ public class RejuvenationTests
             date.actorsDate[j] = new() { [0] = "", [11] = "20" };
         }
         AgeChanage.AllActorAgeChanage();
+        SaveDateFile.SaveSaveDate();
+        date.actorsDate[2][11] = "30";
         SaveDateFile.SaveSaveDate();
         Assert.Equal(ages, string.Join(" ", date.actorsDate.Values.Select(actor => actor[11])));
         Assert.Equal(levelLeft, date.actorGongFas[0][150369][0]);
