@@ -82,7 +82,7 @@ namespace Rejuvenation
                                 // Unequipped before the level drop, once per restored teammate.
                                 DateFile.instance.RemoveMainActorEquipGongFa(150369);
                                 DateFile.instance.actorGongFas[DateFile.instance.mianActorId][150369][0] -= 4;
-                                DateFile.instance.actorsDate[DateFile.instance.acotrTeamDate[j]][11] = Main.teammateAge[DateFile.instance.acotrTeamDate[j]].ToString();
+                                DateFile.instance.actorsDate[DateFile.instance.acotrTeamDate[j]][11] = Main.teammateAge[DateFile.instance.acotrTeamDate[j]];
                             }
                         }
                     }
